@@ -18,9 +18,9 @@ namespace Buildtime
                 Console.ResetColor();
                 Environment.Exit(0);
             }
-            // The shortest accepted form, 9:11:12, has 7 characters. This check keeps the index
-            // reads in the check method within the string.
-            if(args[0].Length < 7)
+            // The shortest accepted forms, 9:11:12 and 09:11:12, have 7 and 8 characters. This check
+            // keeps the index reads in the check method within the string for both.
+            if(args[0].Length < 7 || (args[0][1] != ':' && args[0].Length < 8))
             {
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("Wrong parameter");

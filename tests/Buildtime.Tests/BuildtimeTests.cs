@@ -52,6 +52,7 @@ namespace Buildtime.Tests
         [Theory]
         [InlineData("Wrong parameter")]
         [InlineData("Wrong parameter", "9:11")]
+        [InlineData("Wrong parameter", "12:34:5")]
         [InlineData("Wrong format of time input", "25:00:00")]
         public void BadInputPrintsErrorAndHelp(string error, params string[] args)
         {
