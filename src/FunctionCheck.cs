@@ -24,15 +24,15 @@ public class FunctionCheck
             // Subtracting 48, the code of '0', turns a digit character into its value, so '7'
             // gives 7.
             Targsnum1 = (int)Thisargs[0][0] - 48;
-            if(Targsnum1 > 9)
+            if(Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
             AdjustArgs[0] = Targsnum1;
 
             Targsnum = (int)Thisargs[0][2] - 48;
             Targsnum1 = (int)Thisargs[0][3] - 48;
-            if (Targsnum > 5)
+            if (Targsnum > 5 || Targsnum < 0)
             {  return false; }
-            if (Targsnum1 > 9)
+            if (Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
 
             // This joins the tens and units digits, so '4' and '7' give 47.
@@ -44,9 +44,9 @@ public class FunctionCheck
 
             Targsnum = (int)Thisargs[0][5] - 48;
             Targsnum1 = (int)Thisargs[0][6] - 48;
-            if (Targsnum > 5)
+            if (Targsnum > 5 || Targsnum < 0)
             {  return false; }
-            if (Targsnum1 > 9)
+            if (Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
 
             Targsnum *= 10;
@@ -58,9 +58,9 @@ public class FunctionCheck
         {
             Targsnum = (int)Thisargs[0][0] - 48;
             Targsnum1 = (int)Thisargs[0][1] - 48;
-            if (Targsnum > 2)
+            if (Targsnum > 2 || Targsnum < 0)
             {  return false; }
-            if (Targsnum1 > 9)
+            if (Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
             Targsnum *= 10;
             Targsnum += Targsnum1;
@@ -72,9 +72,9 @@ public class FunctionCheck
 
             Targsnum = (int)Thisargs[0][3] - 48;
             Targsnum1 = (int)Thisargs[0][4] - 48;
-            if (Targsnum > 5)
+            if (Targsnum > 5 || Targsnum < 0)
             {  return false; }
-            if (Targsnum1 > 9)
+            if (Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
 
             Targsnum *= 10;
@@ -85,9 +85,9 @@ public class FunctionCheck
 
             Targsnum = (int)Thisargs[0][6] - 48;
             Targsnum1 = (int)Thisargs[0][7] - 48;
-            if (Targsnum > 5)
+            if (Targsnum > 5 || Targsnum < 0)
             {  return false; }
-            if (Targsnum1 > 9)
+            if (Targsnum1 > 9 || Targsnum1 < 0)
             {  return false; }
 
             Targsnum *= 10;

@@ -54,6 +54,7 @@ namespace Buildtime.Tests
         [InlineData("Wrong parameter", "9:11")]
         [InlineData("Wrong parameter", "12:34:5")]
         [InlineData("Wrong format of time input", "25:00:00")]
+        [InlineData("Wrong format of time input", "09:/1:12")]
         public void BadInputPrintsErrorAndHelp(string error, params string[] args)
         {
             string output = Run(args);
@@ -77,6 +78,7 @@ namespace Buildtime.Tests
         [InlineData("9:60:00")]
         [InlineData("09:11:60")]
         [InlineData("09:11-12")]
+        [InlineData("9:1/:12")]
         [InlineData("091112.66")]
         public void MalformedTimeIsRejected(string time)
         {
