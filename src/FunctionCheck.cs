@@ -14,85 +14,85 @@ public class FunctionCheck
     /// </summary>
     public int[] AdjustArgs = new int[3];
 
-    public bool ValidtimeCheckandAdjust(string[] Thisargs)
+    public bool ValidtimeCheckandAdjust(string[] args)
     {
-        int Targsnum = 0;
-        int Targsnum1 = 0;
+        int value = 0;
+        int digit = 0;
         //check for time length 10:00:00 or 09:11:12.66
-        if (Thisargs[0][1] == ':')
+        if (args[0][1] == ':')
         {
             // Subtracting 48, the code of '0', turns a digit character into its value, so '7'
             // gives 7.
-            Targsnum1 = (int)Thisargs[0][0] - 48;
-            if(Targsnum1 > 9 || Targsnum1 < 0)
+            digit = (int)args[0][0] - 48;
+            if(digit > 9 || digit < 0)
             {  return false; }
-            AdjustArgs[0] = Targsnum1;
+            AdjustArgs[0] = digit;
 
-            Targsnum = (int)Thisargs[0][2] - 48;
-            Targsnum1 = (int)Thisargs[0][3] - 48;
-            if (Targsnum > 5 || Targsnum < 0)
+            value = (int)args[0][2] - 48;
+            digit = (int)args[0][3] - 48;
+            if (value > 5 || value < 0)
             {  return false; }
-            if (Targsnum1 > 9 || Targsnum1 < 0)
+            if (digit > 9 || digit < 0)
             {  return false; }
 
             // This joins the tens and units digits, so '4' and '7' give 47.
-            Targsnum *= 10;
-            Targsnum += Targsnum1;
-            AdjustArgs[1] = Targsnum;
-            if (Thisargs[0][4] != ':')
+            value *= 10;
+            value += digit;
+            AdjustArgs[1] = value;
+            if (args[0][4] != ':')
             {  return false; }
 
-            Targsnum = (int)Thisargs[0][5] - 48;
-            Targsnum1 = (int)Thisargs[0][6] - 48;
-            if (Targsnum > 5 || Targsnum < 0)
+            value = (int)args[0][5] - 48;
+            digit = (int)args[0][6] - 48;
+            if (value > 5 || value < 0)
             {  return false; }
-            if (Targsnum1 > 9 || Targsnum1 < 0)
+            if (digit > 9 || digit < 0)
             {  return false; }
 
-            Targsnum *= 10;
-            Targsnum += Targsnum1;
-            AdjustArgs[2] = Targsnum;
+            value *= 10;
+            value += digit;
+            AdjustArgs[2] = value;
             return true;
         }
-        else if(Thisargs[0][2] == ':')
+        else if(args[0][2] == ':')
         {
-            Targsnum = (int)Thisargs[0][0] - 48;
-            Targsnum1 = (int)Thisargs[0][1] - 48;
-            if (Targsnum > 2 || Targsnum < 0)
+            value = (int)args[0][0] - 48;
+            digit = (int)args[0][1] - 48;
+            if (value > 2 || value < 0)
             {  return false; }
-            if (Targsnum1 > 9 || Targsnum1 < 0)
+            if (digit > 9 || digit < 0)
             {  return false; }
-            Targsnum *= 10;
-            Targsnum += Targsnum1;
+            value *= 10;
+            value += digit;
 
-            // A tens digit of 2 still allows 29, so the full hour is checked here.
-            if (Targsnum > 23)
+            // A value digit of 2 still allows 29, so the full hour is checked here.
+            if (value > 23)
             {  return false; }
-            AdjustArgs[0] = Targsnum;
+            AdjustArgs[0] = value;
 
-            Targsnum = (int)Thisargs[0][3] - 48;
-            Targsnum1 = (int)Thisargs[0][4] - 48;
-            if (Targsnum > 5 || Targsnum < 0)
+            value = (int)args[0][3] - 48;
+            digit = (int)args[0][4] - 48;
+            if (value > 5 || value < 0)
             {  return false; }
-            if (Targsnum1 > 9 || Targsnum1 < 0)
-            {  return false; }
-
-            Targsnum *= 10;
-            Targsnum += Targsnum1;
-            AdjustArgs[1] = Targsnum;
-            if (Thisargs[0][5] != ':')
+            if (digit > 9 || digit < 0)
             {  return false; }
 
-            Targsnum = (int)Thisargs[0][6] - 48;
-            Targsnum1 = (int)Thisargs[0][7] - 48;
-            if (Targsnum > 5 || Targsnum < 0)
-            {  return false; }
-            if (Targsnum1 > 9 || Targsnum1 < 0)
+            value *= 10;
+            value += digit;
+            AdjustArgs[1] = value;
+            if (args[0][5] != ':')
             {  return false; }
 
-            Targsnum *= 10;
-            Targsnum += Targsnum1;
-            AdjustArgs[2] = Targsnum;
+            value = (int)args[0][6] - 48;
+            digit = (int)args[0][7] - 48;
+            if (value > 5 || value < 0)
+            {  return false; }
+            if (digit > 9 || digit < 0)
+            {  return false; }
+
+            value *= 10;
+            value += digit;
+            AdjustArgs[2] = value;
             return true;
         }
         // Neither index 1 nor index 2 holds a colon.
