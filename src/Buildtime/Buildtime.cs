@@ -6,15 +6,15 @@ namespace Buildtime
     {
         static void Main(string[] args)
         {
-            bool ismillSecStart = false;
+            bool leadingZeroWritten = false;
 
-            FunctionCheck FTcheck = new FunctionCheck();
+            FunctionCheck check = new FunctionCheck();
 
             if (args.Length < 1)
             {
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("Wrong parameter");
-                FTcheck.PrintHelp();
+                check.PrintHelp();
                 Console.ResetColor();
                 Environment.Exit(0);
             }
@@ -24,15 +24,15 @@ namespace Buildtime
             {
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("Wrong parameter");
-                FTcheck.PrintHelp();
+                check.PrintHelp();
                 Console.ResetColor();
                 Environment.Exit(0);
             }
-            if(!FTcheck.ValidtimeCheckandAdjust(args))
+            if(!check.ValidtimeCheckandAdjust(args))
             {
                 Console.ForegroundColor = ConsoleColor.Red;
                 Console.WriteLine("Wrong format of time input");
-                FTcheck.PrintHelp();
+                check.PrintHelp();
                 Console.ResetColor();
                 Environment.Exit(0);
             }
@@ -40,10 +40,10 @@ namespace Buildtime
             DateTime endtime = DateTime.Now;
             // Both times get the same fixed date, so only the time of day is compared. The end
             // time also drops its milliseconds.
-            DateTime starttime = new DateTime(2018, 12, 20, FTcheck.AdjustArgs[0], FTcheck.AdjustArgs[1], FTcheck.AdjustArgs[2]);
-            DateTime newStarttime = new DateTime(2018, 12, 20, endtime.Hour, endtime.Minute, endtime.Second);
+            DateTime starttime = new DateTime(2018, 12, 20, check.AdjustArgs[0], check.AdjustArgs[1], check.AdjustArgs[2]);
+            DateTime newEndtime = new DateTime(2018, 12, 20, endtime.Hour, endtime.Minute, endtime.Second);
 
-            TimeSpan buildtime = newStarttime - starttime;
+            TimeSpan buildtime = newEndtime - starttime;
             // A negative result means the build crossed midnight. For example, a start of 23:50:00
             // and an end of 00:10:00 give -23:40:00. Adding one day turns that into 00:20:00.
             if (buildtime < TimeSpan.Zero)
@@ -66,11 +66,11 @@ namespace Buildtime
                     // A one-digit hour gets a single leading zero, so 9:11:12 prints as 09:11:12.
                     if (args[0][1] == ':')
                     {
-                        if (ismillSecStart == false)
+                        if (leadingZeroWritten == false)
                         {
                             Console.Write("0");
                         }
-                        ismillSecStart = true;
+                        leadingZeroWritten = true;
                     }
                 }
                 Console.Write(args[0][i]);
